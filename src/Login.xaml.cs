@@ -1,0 +1,125 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using System.IO.IsolatedStorage;
+using System.Windows.Browser;
+
+namespace JigsawPuzzle
+{
+    public partial class Login : ChildWindow
+    {
+        // 发生消息框转化
+        public event EventHandler<EventArgs> MessageBoxChange;
+
+        // 是否正在连接
+        private bool _bIsConnectHttp;
+
+        // 应用程序设置
+        private IsolatedStorageSettings appSettings = IsolatedStorageSettings.ApplicationSettings;
+
+        // 事件参数
+        private EventArgs e2 = new EventArgs();
+
+        // 用于判断是否重新登录
+        public bool _bIsNeedResetLogin {get; set;}
+
+        // 用户名和密码值
+        public string strValue = "";
+
+        public Login()
+        {
+            InitializeComponent();
+            
+            // 设置窗体标题
+            this.Title = (Application.Current as App)._ResourcesStrins.strLoginTitle;
+           
+        }
+
+        // Http网页连接
+        public void Connect(string strUserName, string strUserPassword)        
+        {
+            string strHTTPposttext;
+            strHTTPposttext = string.Format("?username={0}&password={1}", Uri.EscapeDataString(strUserName ?? ""), Uri.EscapeDataString(strUserPassword ?? ""));
+            string url = "http://www.gallery.example/social-galleries/index.php/login2/" + strHTTPposttext;
+            Uri uri = new Uri(url);
+            WebClient wc = new WebClient();
+            wc.OpenReadCompleted += new OpenReadCompletedEventHandler(webClient_OpenReadCompleted);
+            wc.OpenReadAsync(uri);
+          }
+        // Http网页连接确认
+        private void webClient_OpenReadCompleted(object sender, OpenReadCompletedEventArgs e)
+        {
+            if (e.Error == null)
+            {
+                StreamReader sr = new StreamReader(e.Result);
+                String ResponseText = sr.ReadToEnd();
+                if (ResponseText == "success")
+                {
+                    string usename = txtUser.Text;
+                    string password = txtPass.Password;
+                    _bIsNeedResetLogin = false;
+                    this.DialogResult = true;
+
+                    _bIsConnectHttp = false;
+
+                    // 登录成功
+                    strValue = (Application.Current as App)._ResourcesStrins.strLoginSuccess;
+                    MessageBoxChange(this, e2);
+
+                    // 储存登录成功的用户名和密码 
+                    using (IsolatedStorageFile isoF = IsolatedStorageFile.GetUserStoreForApplication())
+                    {
+                        using (IsolatedStorageFileStream isf = new IsolatedStorageFileStream("Data.txt", FileMode.OpenOrCreate, isoF))
+                        {
+                            using (StreamWriter writer = new StreamWriter(isf))
+                            {
+                                string line = "UserName:" + usename +  ";" + "Password:" + password + ";";
+
+                                writer.WriteLine(line);
+                                writer.Close();
+                                isoF.Dispose();
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    _bIsNeedResetLogin = true;
+                    _bIsConnectHttp = false;
+                    // 登录失败
+                    strValue = (Application.Current as App)._ResourcesStrins.strLoginFail;
+                    MessageBoxChange(this, e2);
+                    this.DialogResult = false;
+                }
+            }
+        }        
+        // 密码确认按钮
+        private void OKButton_Click(object sender, RoutedEventArgs e)
+        {
+
+            if (txtUser.Text == "")
+            {
+                MessageBox.Show((Application.Current as App)._ResourcesStrins.strEnterUserName);
+                return;
+            }
+            if (txtPass.Password == "")
+            {
+                MessageBox.Show((Application.Current as App)._ResourcesStrins.strEnterPassword);
+                return;
+            }
+
+            // 连接服务器
+            Connect(txtUser.Text, txtPass.Password);            
+        }
+
+        // 退出登录窗体
+        private void CancelButton_Click(object sender, RoutedEventArgs e)
+        {
+            this.DialogResult = false;
+        }
+    }
+}
