@@ -1,0 +1,124 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.IsolatedStorage;
+using System.Net;
+using System.Threading;
+using SilverlightHost;
+using Xunit;
+
+namespace JigsawPuzzle.Tests
+{
+    // 在空闲的回环端口上启动画廊登录服务的替身，登录请求经代理设置到达它
+    public sealed class GalleryServer : IDisposable
+    {
+        private readonly Process _process;
+
+        public GalleryServer()
+        {
+            ProcessStartInfo start = new ProcessStartInfo("dotnet", new[] { Path.Combine(AppContext.BaseDirectory, "GalleryServer.dll"),
+                "--urls", "http://127.0.0.1:0", "--accounts", "alice:secret" }) { RedirectStandardOutput = true };
+            _process = Process.Start(start);
+            string line;
+            do
+            {
+                line = _process.StandardOutput.ReadLine() ?? throw new InvalidOperationException("gallery server exited");
+            }
+            while (!line.Contains("Now listening on: "));
+            WebRequest.DefaultWebProxy = new WebProxy(line.Substring(line.IndexOf("http://")));
+        }
+
+        public void Dispose()
+        {
+            _process.Kill();
+        }
+    }
+
+    public class LoginTests : IClassFixture<GalleryServer>
+    {
+        // App 在保存窗口确定并选择上传后打开的登录窗口
+        private static Login OpenLogin()
+        {
+            Host.Start(new App());
+            Host.Click("确定");
+            return (Login)Host.TopWindow;
+        }
+
+        // 输入帐户并单击 OK，等待另一线程上到达的回复：MessageBoxChange 与窗口关闭
+        private static void LogIn(Login login, string userName, string password)
+        {
+            Host.Type("txtUser", userName);
+            Host.Type("txtPass", password);
+            using (CountdownEvent replied = new CountdownEvent(2))
+            {
+                login.MessageBoxChange += (sender, e) => replied.Signal();
+                login.Closed += (sender, e) => replied.Signal();
+                Host.Click("OK");
+                Assert.True(replied.Wait(TimeSpan.FromSeconds(30)));
+            }
+        }
+
+        [Fact]
+        public void GoodAccountLogsInAndIsStored()
+        {
+            using (IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication())
+            {
+                store.DeleteFile("Data.txt");
+            }
+            Login login = OpenLogin();
+            LogIn(login, "alice", "secret");
+
+            Assert.True(login.DialogResult);
+            Assert.Equal("登录成功", login.strValue);
+            Assert.Null(Host.TopWindow);
+            // 文件在 MessageBoxChange 之后才写入：等到能读出第一行
+            string firstLine = null;
+            SpinWait.SpinUntil(() =>
+            {
+                try
+                {
+                    using (IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication())
+                    using (StreamReader reader = new StreamReader(store.OpenFile("Data.txt", FileMode.Open, FileAccess.Read)))
+                    {
+                        firstLine = reader.ReadLine();
+                    }
+                }
+                catch (IOException)
+                {
+                }
+                return firstLine != null;
+            }, TimeSpan.FromSeconds(30));
+            Assert.Equal("UserName:alice;Password:secret;", firstLine);
+        }
+
+        [Fact]
+        public void WrongPasswordFailsAndOpensNewLogin()
+        {
+            Login login = OpenLogin();
+            LogIn(login, "alice", "wrong");
+
+            Assert.Equal("登录失败", login.strValue);
+            Assert.True(login._bIsNeedResetLogin);
+            Assert.False(login.DialogResult);
+            Assert.IsType<Login>(Host.TopWindow);
+            Assert.NotSame(login, Host.TopWindow);
+        }
+
+        [Fact]
+        public void EmptyFieldsAreAskedForAndWindowStays()
+        {
+            StringWriter output = new StringWriter();
+            Console.SetOut(output);
+            Login login = OpenLogin();
+
+            Host.Click("OK");
+            Assert.Contains("请输入用户名", output.ToString());
+
+            Host.Type("txtUser", "alice");
+            Host.Click("OK");
+            Assert.Contains("请输入密码", output.ToString());
+            Assert.Same(login, Host.TopWindow);
+            Assert.Null(login.DialogResult);
+        }
+    }
+}
