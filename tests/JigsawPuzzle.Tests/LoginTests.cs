@@ -44,17 +44,34 @@ namespace JigsawPuzzle.Tests
             return (Login)Host.TopWindow;
         }
 
-        // 输入帐户并单击 OK，等待另一线程上到达的回复：MessageBoxChange 与窗口关闭
+        // 输入帐户并单击 OK，等待回复在另一线程上处理完毕（MessageBoxChange、关闭窗口、写入 Data.txt）
         private static void LogIn(Login login, string userName, string password)
         {
             Host.Type("txtUser", userName);
             Host.Type("txtPass", password);
-            using (CountdownEvent replied = new CountdownEvent(2))
+            bool raised = false;
+            login.MessageBoxChange += (sender, e) => raised = true;
+            SynchronizationContext previous = SynchronizationContext.Current;
+            ReplyContext reply = new ReplyContext();
+            SynchronizationContext.SetSynchronizationContext(reply);
+            Host.Click("OK");
+            SynchronizationContext.SetSynchronizationContext(previous);
+            Assert.True(reply.Handled.Wait(TimeSpan.FromSeconds(30)));
+            Assert.True(raised);
+        }
+
+        // WebClient 把回复交给单击时的同步上下文：在线程池上处理，处理完发出信号
+        private sealed class ReplyContext : SynchronizationContext
+        {
+            public readonly ManualResetEventSlim Handled = new ManualResetEventSlim();
+
+            public override void Post(SendOrPostCallback d, object state)
             {
-                login.MessageBoxChange += (sender, e) => replied.Signal();
-                login.Closed += (sender, e) => replied.Signal();
-                Host.Click("OK");
-                Assert.True(replied.Wait(TimeSpan.FromSeconds(30)));
+                ThreadPool.QueueUserWorkItem(_ =>
+                {
+                    d(state);
+                    Handled.Set();
+                });
             }
         }
 
@@ -71,24 +88,11 @@ namespace JigsawPuzzle.Tests
             Assert.True(login.DialogResult);
             Assert.Equal("登录成功", login.strValue);
             Assert.Null(Host.TopWindow);
-            // 文件在 MessageBoxChange 之后才写入：等到能读出第一行
-            string firstLine = null;
-            SpinWait.SpinUntil(() =>
+            using (IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication())
+            using (StreamReader reader = new StreamReader(store.OpenFile("Data.txt", FileMode.Open)))
             {
-                try
-                {
-                    using (IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication())
-                    using (StreamReader reader = new StreamReader(store.OpenFile("Data.txt", FileMode.Open, FileAccess.Read)))
-                    {
-                        firstLine = reader.ReadLine();
-                    }
-                }
-                catch (IOException)
-                {
-                }
-                return firstLine != null;
-            }, TimeSpan.FromSeconds(30));
-            Assert.Equal("UserName:alice;Password:secret;", firstLine);
+                Assert.Equal("UserName:alice;Password:secret;", reader.ReadLine());
+            }
         }
 
         [Fact]
