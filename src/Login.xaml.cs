@@ -37,24 +37,24 @@ namespace JigsawPuzzle
            
         }
 
-        // Http网页连接
+        // Http网页连接：用户名和密码放在 POST 的正文中，不放进网址
         public void Connect(string strUserName, string strUserPassword)        
         {
             string strHTTPposttext;
-            strHTTPposttext = string.Format("?username={0}&password={1}", Uri.EscapeDataString(strUserName ?? ""), Uri.EscapeDataString(strUserPassword ?? ""));
-            string url = "http://www.gallery.example/social-galleries/index.php/login2/" + strHTTPposttext;
+            strHTTPposttext = string.Format("username={0}&password={1}", Uri.EscapeDataString(strUserName ?? ""), Uri.EscapeDataString(strUserPassword ?? ""));
+            string url = "http://www.gallery.example/social-galleries/index.php/login2/";
             Uri uri = new Uri(url);
             WebClient wc = new WebClient();
-            wc.OpenReadCompleted += new OpenReadCompletedEventHandler(webClient_OpenReadCompleted);
-            wc.OpenReadAsync(uri);
+            wc.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+            wc.UploadStringCompleted += new UploadStringCompletedEventHandler(webClient_UploadStringCompleted);
+            wc.UploadStringAsync(uri, "POST", strHTTPposttext);
           }
         // Http网页连接确认
-        private void webClient_OpenReadCompleted(object sender, OpenReadCompletedEventArgs e)
+        private void webClient_UploadStringCompleted(object sender, UploadStringCompletedEventArgs e)
         {
             if (e.Error == null)
             {
-                StreamReader sr = new StreamReader(e.Result);
-                String ResponseText = sr.ReadToEnd();
+                String ResponseText = e.Result;
                 if (ResponseText == "success")
                 {
                     string usename = txtUser.Text;

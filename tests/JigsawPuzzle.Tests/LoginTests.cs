@@ -2,7 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.IO.IsolatedStorage;
+using System.Linq;
 using System.Net;
+using System.Text;
 using System.Threading;
 using SilverlightHost;
 using Xunit;
@@ -14,18 +16,42 @@ namespace JigsawPuzzle.Tests
     {
         private readonly Process _process;
 
+        // 替身的输出，其中记有每个请求的方法和网址
+        private readonly StringBuilder _output = new StringBuilder();
+
         public GalleryServer()
         {
             ProcessStartInfo start = new ProcessStartInfo("dotnet", new[] { Path.Combine(AppContext.BaseDirectory, "GalleryServer.dll"),
                 "--urls", "http://127.0.0.1:0", "--accounts", "alice:secret" }) { RedirectStandardOutput = true };
             _process = Process.Start(start);
-            string line;
-            do
+            _process.OutputDataReceived += (sender, e) => { lock (_output) { _output.AppendLine(e.Data); } };
+            _process.BeginOutputReadLine();
+            string line = WaitForOutput("Now listening on: ", 0).Split('\n').First(text => text.Contains("Now listening on: "));
+            WebRequest.DefaultWebProxy = new WebProxy(line.Substring(line.IndexOf("http://")).Trim());
+        }
+
+        public int OutputLength
+        {
+            get { lock (_output) { return _output.Length; } }
+        }
+
+        // 等到第 from 个字符以后的输出含有 text，返回这部分输出
+        public string WaitForOutput(string text, int from)
+        {
+            for (int wait = 0; wait < 300 && !_process.HasExited; wait++)
             {
-                line = _process.StandardOutput.ReadLine() ?? throw new InvalidOperationException("gallery server exited");
+                string output;
+                lock (_output)
+                {
+                    output = _output.ToString(from, _output.Length - from);
+                }
+                if (output.Contains(text))
+                {
+                    return output;
+                }
+                Thread.Sleep(100);
             }
-            while (!line.Contains("Now listening on: "));
-            WebRequest.DefaultWebProxy = new WebProxy(line.Substring(line.IndexOf("http://")));
+            throw new InvalidOperationException("gallery server did not print " + text);
         }
 
         public void Dispose()
@@ -36,6 +62,13 @@ namespace JigsawPuzzle.Tests
 
     public class LoginTests : IClassFixture<GalleryServer>
     {
+        private readonly GalleryServer _server;
+
+        public LoginTests(GalleryServer server)
+        {
+            _server = server;
+        }
+
         // App 在保存窗口确定并选择上传后打开的登录窗口
         private static Login OpenLogin()
         {
@@ -83,8 +116,11 @@ namespace JigsawPuzzle.Tests
                 store.DeleteFile("Data.txt");
             }
             Login login = OpenLogin();
+            int from = _server.OutputLength;
             LogIn(login, "alice", "secret");
 
+            // 密码不在请求的网址中，服务器的请求记录里看不到它
+            Assert.DoesNotContain("secret", _server.WaitForOutput("Request finished", from));
             Assert.True(login.DialogResult);
             Assert.Equal("登录成功", login.strValue);
             Assert.Null(Host.TopWindow);
