@@ -58,7 +58,6 @@ namespace JigsawPuzzle
                 if (ResponseText == "success")
                 {
                     string usename = txtUser.Text;
-                    string password = txtPass.Password;
                     _bIsNeedResetLogin = false;
                     this.DialogResult = true;
 
@@ -68,14 +67,14 @@ namespace JigsawPuzzle
                     strValue = (Application.Current as App)._ResourcesStrins.strLoginSuccess;
                     MessageBoxChange(this, e2);
 
-                    // 储存登录成功的用户名和密码 
+                    // 储存登录成功的用户名，密码不存
                     using (IsolatedStorageFile isoF = IsolatedStorageFile.GetUserStoreForApplication())
                     {
                         using (IsolatedStorageFileStream isf = new IsolatedStorageFileStream("Data.txt", FileMode.OpenOrCreate, isoF))
                         {
                             using (StreamWriter writer = new StreamWriter(isf))
                             {
-                                string line = "UserName:" + usename +  ";" + "Password:" + password + ";";
+                                string line = "UserName:" + usename +  ";";
 
                                 writer.WriteLine(line);
                                 writer.Close();

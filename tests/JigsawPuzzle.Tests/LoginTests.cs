@@ -127,7 +127,8 @@ namespace JigsawPuzzle.Tests
             using (IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication())
             using (StreamReader reader = new StreamReader(store.OpenFile("Data.txt", FileMode.Open)))
             {
-                Assert.Equal("UserName:alice;Password:secret;", reader.ReadLine());
+                // 密码不存入独立存储
+                Assert.Equal("UserName:alice;", reader.ReadToEnd().TrimEnd());
             }
         }
 
