@@ -70,7 +70,7 @@ namespace JigsawPuzzle
                     // 储存登录成功的用户名，密码不存
                     using (IsolatedStorageFile isoF = IsolatedStorageFile.GetUserStoreForApplication())
                     {
-                        using (IsolatedStorageFileStream isf = new IsolatedStorageFileStream("Data.txt", FileMode.OpenOrCreate, isoF))
+                        using (IsolatedStorageFileStream isf = new IsolatedStorageFileStream("Data.txt", FileMode.Create, isoF))
                         {
                             using (StreamWriter writer = new StreamWriter(isf))
                             {
