@@ -93,6 +93,12 @@ namespace JigsawPuzzle
                     this.DialogResult = false;
                 }
             }
+            else
+            {
+                // 连接出错：提示登录失败，窗口留着以便重试或取消
+                strValue = (Application.Current as App)._ResourcesStrins.strLoginFail;
+                MessageBoxChange(this, e2);
+            }
         }        
         // 密码确认按钮
         private void OKButton_Click(object sender, RoutedEventArgs e)
