@@ -42,14 +42,22 @@ namespace JigsawPuzzle
 
         private void OKButton_Click(object sender, RoutedEventArgs e)
         {
-            // Each side is capped on its own and the other side is not rescaled.
+            // Each side is capped; while the aspect ratio is locked, the other side follows it.
             if (iWidth > 2592)
             {
                 iWidth = 2592;
+                if ((bool)checkBox3.IsChecked)
+                {
+                    iHeight = (int)((double)iWidth / _iAspectRatio);
+                }
             }
             if (iHeight > 1944)
             {
                 iHeight = 1944;
+                if ((bool)checkBox3.IsChecked)
+                {
+                    iWidth = (int)((double)iHeight * _iAspectRatio);
+                }
             }
 
             

@@ -39,12 +39,12 @@ namespace JigsawPuzzle.Tests
             Assert.Equal(640, window.iWidth);
             Assert.Equal(395, window.iHeight);
 
-            // 确定时每条边各自封顶
+            // 确定时宽度封顶，锁定的纵横比不变
             Host.Type("textBox2", "3000");
             Assert.Equal("1854", Text("textBox3"));
             Host.Click("确定");
             Assert.Equal(2592, window.iWidth);
-            Assert.Equal(1854, window.iHeight);
+            Assert.Equal(1601, window.iHeight);
             Assert.True(window.DialogResult);
         }
 
