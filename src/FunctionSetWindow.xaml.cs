@@ -48,7 +48,7 @@ namespace JigsawPuzzle
                 iWidth = 2592;
                 if ((bool)checkBox3.IsChecked)
                 {
-                    iHeight = (int)((double)iWidth / _iAspectRatio);
+                    iHeight = (int)(iWidth / _iAspectRatio);
                 }
             }
             if (iHeight > 1944)
@@ -56,7 +56,7 @@ namespace JigsawPuzzle
                 iHeight = 1944;
                 if ((bool)checkBox3.IsChecked)
                 {
-                    iWidth = (int)((double)iHeight * _iAspectRatio);
+                    iWidth = (int)(iHeight * _iAspectRatio);
                 }
             }
 
@@ -115,7 +115,7 @@ namespace JigsawPuzzle
                 if ((bool)checkBox3.IsChecked)
                 {
                     // The cast truncates, e.g. 1000 / 1.618 = 618.04 gives 618.
-                    iHeight = (int)((double)iWidth / _iAspectRatio);
+                    iHeight = (int)(iWidth / _iAspectRatio);
                     textBox3.Text = iHeight.ToString();
                 }
             }
@@ -141,7 +141,7 @@ namespace JigsawPuzzle
                 iHeight = Convert.ToInt32(textBox3.Text);
                 if ((bool)checkBox3.IsChecked)
                 {
-                    iWidth = (int)((double)iHeight * _iAspectRatio);
+                    iWidth = (int)(iHeight * _iAspectRatio);
                     textBox2.Text = iWidth.ToString();
                 }
             }
@@ -168,7 +168,7 @@ namespace JigsawPuzzle
                     _bIsChangedWidthValue = true;
                     _bIsChangedHeightValue = true;
                     iWidth = Convert.ToInt32(textBox2.Text);
-                    iHeight = (int)((double)iWidth / _iAspectRatio);
+                    iHeight = (int)(iWidth / _iAspectRatio);
                     textBox3.Text = iHeight.ToString();
                 }
                 catch
