@@ -125,7 +125,7 @@ namespace JigsawPuzzle
                 iWidth = 640;
                 if ((bool)checkBox3.IsChecked)
                 {
-                    iHeight = (int)(640 / _iAspectRatio);
+                    iHeight = (int)(iWidth / _iAspectRatio);
                     textBox3.Text = iHeight.ToString();
                 }
             }
@@ -151,7 +151,7 @@ namespace JigsawPuzzle
                 iHeight = 480;
                 if ((bool)checkBox3.IsChecked)
                 {
-                    iWidth = (int)(480 * _iAspectRatio);
+                    iWidth = (int)(iHeight * _iAspectRatio);
                     textBox2.Text = iWidth.ToString();
                 }
             }
@@ -174,7 +174,7 @@ namespace JigsawPuzzle
                 catch
                 {
                     iWidth = 640;
-                    iHeight = (int)(640 / _iAspectRatio);
+                    iHeight = (int)(iWidth / _iAspectRatio);
                     textBox3.Text = iHeight.ToString();
                     textBox2.Text = iWidth.ToString();
                 }
