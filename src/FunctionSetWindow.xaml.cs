@@ -19,7 +19,7 @@ namespace JigsawPuzzle
         /// Width divided by height. While the lock is on, one side is derived from the other with
         /// it.
         /// </summary>
-        private double _iAspectRatio = 1.618;
+        private double _dAspectRatio = 1.618;
         /// <summary>
         /// Guards that let only the box being edited drive the other, so the two TextChanged
         /// handlers do not feed back into each other.
@@ -35,7 +35,7 @@ namespace JigsawPuzzle
             // quality within 1 to 100.
             slider1.Value = 100;
 
-            _iAspectRatio = AspectRatio;
+            _dAspectRatio = AspectRatio;
 
             this.Title = ((App)Application.Current)._ResourcesStrins.strSaveTitle;
         }
@@ -48,7 +48,7 @@ namespace JigsawPuzzle
                 iWidth = 2592;
                 if ((bool)checkBox3.IsChecked)
                 {
-                    iHeight = (int)(iWidth / _iAspectRatio);
+                    iHeight = (int)(iWidth / _dAspectRatio);
                 }
             }
             if (iHeight > 1944)
@@ -56,7 +56,7 @@ namespace JigsawPuzzle
                 iHeight = 1944;
                 if ((bool)checkBox3.IsChecked)
                 {
-                    iWidth = (int)(iHeight * _iAspectRatio);
+                    iWidth = (int)(iHeight * _dAspectRatio);
                 }
             }
 
@@ -115,7 +115,7 @@ namespace JigsawPuzzle
                 if ((bool)checkBox3.IsChecked)
                 {
                     // The cast truncates, e.g. 1000 / 1.618 = 618.04 gives 618.
-                    iHeight = (int)(iWidth / _iAspectRatio);
+                    iHeight = (int)(iWidth / _dAspectRatio);
                     textBox3.Text = iHeight.ToString();
                 }
             }
@@ -125,7 +125,7 @@ namespace JigsawPuzzle
                 iWidth = 640;
                 if ((bool)checkBox3.IsChecked)
                 {
-                    iHeight = (int)(iWidth / _iAspectRatio);
+                    iHeight = (int)(iWidth / _dAspectRatio);
                     textBox3.Text = iHeight.ToString();
                 }
             }
@@ -141,7 +141,7 @@ namespace JigsawPuzzle
                 iHeight = Convert.ToInt32(textBox3.Text);
                 if ((bool)checkBox3.IsChecked)
                 {
-                    iWidth = (int)(iHeight * _iAspectRatio);
+                    iWidth = (int)(iHeight * _dAspectRatio);
                     textBox2.Text = iWidth.ToString();
                 }
             }
@@ -151,7 +151,7 @@ namespace JigsawPuzzle
                 iHeight = 480;
                 if ((bool)checkBox3.IsChecked)
                 {
-                    iWidth = (int)(iHeight * _iAspectRatio);
+                    iWidth = (int)(iHeight * _dAspectRatio);
                     textBox2.Text = iWidth.ToString();
                 }
             }
@@ -168,13 +168,13 @@ namespace JigsawPuzzle
                     _bIsChangedWidthValue = true;
                     _bIsChangedHeightValue = true;
                     iWidth = Convert.ToInt32(textBox2.Text);
-                    iHeight = (int)(iWidth / _iAspectRatio);
+                    iHeight = (int)(iWidth / _dAspectRatio);
                     textBox3.Text = iHeight.ToString();
                 }
                 catch
                 {
                     iWidth = 640;
-                    iHeight = (int)(iWidth / _iAspectRatio);
+                    iHeight = (int)(iWidth / _dAspectRatio);
                     textBox3.Text = iHeight.ToString();
                     textBox2.Text = iWidth.ToString();
                 }
