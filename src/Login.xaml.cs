@@ -54,8 +54,7 @@ namespace JigsawPuzzle
         {
             if (e.Error == null)
             {
-                String ResponseText = e.Result;
-                if (ResponseText == "success")
+                if (e.Result == "success")
                 {
                     string usename = txtUser.Text;
                     _bIsNeedResetLogin = false;
